@@ -219,8 +219,7 @@ namespace NapisMaker01 {
 						czasprzesuniety = this.PodajCzas((time + how_much));
 						// The shifted time replaces the selected entry in place, so its pairing
 						// with listBox2 by index is kept.
-						this.listBox1.Items.Insert(this.listBox1.SelectedIndex, czasprzesuniety);
-						this.listBox1.Items.RemoveAt(this.listBox1.SelectedIndex);
+						this.listBox1.Items[this.listBox1.SelectedIndex] = czasprzesuniety;
 						quanittyof = (quanittyof + 1);
 					}
 					else {
@@ -520,11 +519,6 @@ namespace NapisMaker01 {
 			string czas;
 			int minuty = 0;
 			int godziny = 0;
-			// As a side effect, this stores the unconverted input in czas_start. The repeat button
-			// and the end-time check in button1_Click read it later. Because timer1_Tick also
-			// calls this method, czas_start tracks the last formatted position and not only the
-			// start of a line.
-			czas_start = sekundy;
 			if ((sekundy > 59)) {
 				uint i;
 				uint d;
@@ -639,8 +633,9 @@ namespace NapisMaker01 {
 					int pozycja = ((int)(film.Ctlcontrols.currentPosition));
 					sub.Enabled = true;
 					button1.Text = kwestia_skonczona;
-					// PodajCzas also sets czas_start to pozycja here, which the end-time check and
-					// the repeat button depend on.
+					// czas_start keeps pozycja for the end-time check and the repeat button. It is
+					// set here only, so timer1_Tick's calls of PodajCzas leave it alone.
+					czas_start = pozycja;
 					czas = this.PodajCzas(pozycja);
 					listBox1.Items.Add(czas);
 					// An empty placeholder keeps both lists the same length and paired by index.
@@ -729,7 +724,8 @@ namespace NapisMaker01 {
 		
 		private void button3_Click(object sender, System.EventArgs e) {
 			// This replays the span between czas_start and czas_end. The loop polls the player
-			// position on the UI thread until it passes czas_end.
+			// position on the UI thread until it reaches czas_end. A pause exactly at czas_end
+			// ends the loop too.
 			film.Ctlcontrols.currentPosition = ((double)(czas_start));
 			film.Ctlcontrols.play();
 			if ((film.Ctlcontrols.currentPosition <= czas_end)) {
@@ -738,7 +734,7 @@ namespace NapisMaker01 {
 						film.Ctlcontrols.pause();
 					}
 				}
-				while ((film.Ctlcontrols.currentPosition <= czas_end));
+				while ((film.Ctlcontrols.currentPosition < czas_end));
 			}
 		}
 		

@@ -1,0 +1,12 @@
+namespace NapisMaker01 {
+	using System;
+	using System.Windows.Forms;
+	
+	public static class Program {
+		
+		[STAThread]
+		public static void Main() {
+			Application.Run(new Form1());
+		}
+	}
+}
