@@ -75,7 +75,6 @@ namespace AxWMPLib {
 }
 
 namespace WMPLib {
-	using System;
 	using System.Diagnostics;
 	
 	public class WMPControls {
