@@ -185,7 +185,8 @@ namespace NapisMaker01 {
 			else {
 				quanittyof = (this.listBox1.Items.Count - 1);
 			}
-			if ((quanittyof < this.listBox1.Items.Count)) {
+			if (((quanittyof < this.listBox1.Items.Count) 
+						&& (this.listBox1.SelectedIndex != -1))) {
 				do {
 					string Czas = this.listBox1.SelectedItem.ToString();
 					int time;
@@ -405,7 +406,7 @@ namespace NapisMaker01 {
 		/// Funkcja otwiera napisy i podstawia je do odpowiednich ListBoxów
 		/// </summary>
 		public void OtworzNapisy() {
-			string temp = null;
+			string temp = "";
 			open.FileName = "";
 			open.Filter = "Tekst|*.txt";
 			open.ShowDialog();
@@ -449,6 +450,10 @@ namespace NapisMaker01 {
 							licz = 0;
 						}
 					}
+				}
+				// Text after the last '\n' is the last listBox2 entry.
+				if ((temp != "")) {
+					listBox2.Items.Add(temp);
 				}
 				// Both lists are padded to the same length, with zero times or blank texts, so
 				// index pairing holds for the other handlers.
@@ -710,11 +715,13 @@ namespace NapisMaker01 {
 			// A pair is removed only while both lists have equal length, so pairing by index
 			// survives.
 			if ((listBox1.Items.Count == listBox2.Items.Count)) {
-				// The text is captured before the removal. Removing from listBox1 moves the
-				// selection, and the sync handler then changes listBox2's SelectedItem.
-				object sub = listBox2.SelectedItem;
-				listBox1.Items.Remove(listBox1.SelectedItem);
-				listBox2.Items.Remove(sub);
+				// The index is taken before the removal, because removing from listBox1 moves the
+				// selection, and the sync handler then moves listBox2's too.
+				int index = listBox1.SelectedIndex;
+				if ((index != -1)) {
+					listBox1.Items.RemoveAt(index);
+					listBox2.Items.RemoveAt(index);
+				}
 			}
 			else {
 				MessageBox.Show("Różna ilość elementów w obu listach! Możliwe, że nie dopisałeś jeszcze częs" +
@@ -724,8 +731,7 @@ namespace NapisMaker01 {
 		
 		private void button3_Click(object sender, System.EventArgs e) {
 			// This replays the span between czas_start and czas_end. The loop polls the player
-			// position on the UI thread until it reaches czas_end. A pause exactly at czas_end
-			// ends the loop too.
+			// position on the UI thread until it reaches czas_end, and pauses there.
 			film.Ctlcontrols.currentPosition = ((double)(czas_start));
 			film.Ctlcontrols.play();
 			if ((film.Ctlcontrols.currentPosition <= czas_end)) {
@@ -735,6 +741,7 @@ namespace NapisMaker01 {
 					}
 				}
 				while ((film.Ctlcontrols.currentPosition < czas_end));
+				film.Ctlcontrols.pause();
 			}
 		}
 		
@@ -890,8 +897,8 @@ namespace NapisMaker01 {
 		}
 		
 		/// <summary>
-		/// The edit window gets the selected time, text and index. With empty lists it is created
-		/// but never shown.
+		/// The edit window gets the selected time, text and index. With no line selected it is
+		/// created but never shown.
 		/// </summary>
 		private void button4_Click_2(object sender, System.EventArgs e) {
 			zmiana frm2 = new zmiana();
@@ -903,7 +910,7 @@ namespace NapisMaker01 {
 			change.textBox2.Visible = true;
 			frm2.OwnIt(this);
 			change.label1.Text = text2;
-			if ((listBox1.Items.Count != 0)) {
+			if ((listBox1.SelectedIndex != -1)) {
 				change.textBox2.Text = listBox1.SelectedItem.ToString();
 				change.textBox1.Text = listBox2.SelectedItem.ToString();
 				change.Parametr = listBox1.SelectedIndex;

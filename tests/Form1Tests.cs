@@ -132,7 +132,9 @@ namespace NapisMaker01 {
 				string plik = Plik("napisy.txt", "00:00:01:Godz: 10:30:00\n00:00:02:Raz\r\n00:01:05:Dwa");
 				Odpowiedz(plik, () => Klik(okno, "otwórzNapisyToolStripMenuItem"));
 				Assert.Equal(new[] { "00:00:01:", "00:00:02:", "00:01:05:" }, Lista(okno.listBox1));
-				Assert.Equal(new[] { "Godz: 10:30:00", "Raz\r", " " }, Lista(okno.listBox2));
+				Assert.Equal(new[] { "Godz: 10:30:00", "Raz\r", "Dwa" }, Lista(okno.listBox2));
+				Odpowiedz(Plik("napisy.txt", "\n"), () => Klik(okno, "otwórzNapisyToolStripMenuItem"));
+				Assert.Equal(new[] { "" }, Lista(okno.listBox2));
 			}
 		}
 		
@@ -225,13 +227,20 @@ namespace NapisMaker01 {
 				System.Diagnostics.Stopwatch zegar = System.Diagnostics.Stopwatch.StartNew();
 				Klik(okno, "button3");
 				Assert.True(zegar.Elapsed.TotalSeconds > 0.9);
-				Assert.InRange(film.Ctlcontrols.currentPosition, 6, 6.1);
+				double koniec = film.Ctlcontrols.currentPosition;
+				Assert.InRange(koniec, 6, 6.1);
+				Thread.Sleep(50);
+				Assert.Equal(koniec, film.Ctlcontrols.currentPosition);
 			}
 		}
 		
 		[Fact]
 		public void RemoveSelectedLine() {
-			using (Form1 okno = Okno("00:00:01:Raz", "00:01:05:Dwa")) {
+			using (Form1 okno = Okno("00:00:01:Raz", "00:01:05:Dwa", "00:00:01:Dwa")) {
+				okno.listBox1.SelectedIndex = 2;
+				Klik(okno, "button2");
+				Assert.Equal(new[] { "00:00:01:", "00:01:05:" }, Lista(okno.listBox1));
+				Assert.Equal(new[] { "Raz", "Dwa" }, Lista(okno.listBox2));
 				okno.listBox1.SelectedIndex = 0;
 				Klik(okno, "button2");
 				Assert.Equal(new[] { "00:01:05:" }, Lista(okno.listBox1));
@@ -245,6 +254,8 @@ namespace NapisMaker01 {
 		[Fact]
 		public void EditSelectedLine() {
 			using (Form1 okno = Okno("00:00:01:Raz", "00:01:05:Dwa")) {
+				Klik(okno, "SelectedLinijkeToolStripMenuItem");
+				Assert.False(Pole<zmiana>(okno, "change").Visible);
 				okno.listBox1.SelectedIndex = 1;
 				Klik(okno, "SelectedLinijkeToolStripMenuItem");
 				zmiana zmiana = Pole<zmiana>(okno, "change");
@@ -262,6 +273,7 @@ namespace NapisMaker01 {
 		[InlineData("OdLinijkiToolStripMenuItem", 1, "5", "00:00:10: 00:01:04: 01:00:03:")]
 		[InlineData("calychNapisowToolStripMenuItem", 1, "5", "00:00:15: 00:01:04: 01:00:03:")]
 		[InlineData("zaznaczonejLinijkiToolStripMenuItem", 0, "-100", "00:00:00: 00:00:59: 00:59:58:")]
+		[InlineData("OdLinijkiToolStripMenuItem", -1, "5", "00:00:10: 00:00:59: 00:59:58:")]
 		public void ShiftTimes(string menu, int zaznaczona, string sekundy, string wynik) {
 			using (Form1 okno = Okno("00:00:10:a", "00:00:59:b", "00:59:58:c")) {
 				okno.listBox1.SelectedIndex = zaznaczona;
