@@ -140,31 +140,21 @@ namespace NapisMaker01 {
 				counter = (counter + 1)) {
 					// Przypisuje stringowi czas zawartość listBox1
 					Czas = this.listBox1.Items[counter].ToString();
-					int sekundy;
+					int godziny;
 					int minuty;
 					string min;
 					string sek;
-					char Char1;
-					char Char2;
-					char Char3;
-					char Char4;
-					char Char5;
-					Char5 = Czas[1];
-					Char4 = Czas[0];
-					sek = (Char4.ToString() + Char5.ToString());
-					Char3 = Czas[4];
-					Char2 = Czas[3];
-					min = (Char2.ToString() + Char3.ToString());
-					Char1 = Czas[7];
-					Char2 = Czas[6];
-					string miliSek = (Char2.ToString() + Char1.ToString());
-					minuty = Module1.StringToInt(sek);
-					sekundy = Module1.StringToInt(min);
+					string godz;
+					godz = Czas.Substring(0, 2);
+					min = Czas.Substring(3, 2);
+					sek = Czas.Substring(6, 2);
+					godziny = Module1.StringToInt(godz);
+					minuty = Module1.StringToInt(min);
 					// A line is shown only when its start second equals kiedy exactly. timer1
 					// ticks every 1000 ms, so each second of playback is checked about once. The
 					// label keeps the last match until another line's second comes up.
-					if ((Module1.StringToInt(miliSek) + (((minuty * 60) 
-								+ sekundy) * 60)) == kiedy) {
+					if ((Module1.StringToInt(sek) + (((godziny * 60) 
+								+ minuty) * 60)) == kiedy) {
 						this.label1.Text = this.listBox2.Items[counter].ToString();
 					}
 				}
@@ -192,27 +182,17 @@ namespace NapisMaker01 {
 					int time;
 					string czasprzesuniety;
 					int minuty;
-					int sekundy;
+					int godziny;
 					string min;
 					string sek;
-					char Char1;
-					char Char2;
-					char Char3;
-					char Char4;
-					char Char5;
-					Char5 = Czas[1];
-					Char4 = Czas[0];
-					sek = (Char4.ToString() + Char5.ToString());
-					Char3 = Czas[4];
-					Char2 = Czas[3];
-					min = (Char2.ToString() + Char3.ToString());
-					Char1 = Czas[7];
-					Char2 = Czas[6];
-					string miliSek = (Char2.ToString() + Char1.ToString());
-					sekundy = Module1.StringToInt(sek);
+					string godz;
+					godz = Czas.Substring(0, 2);
+					min = Czas.Substring(3, 2);
+					sek = Czas.Substring(6, 2);
+					godziny = Module1.StringToInt(godz);
 					minuty = Module1.StringToInt(min);
 					// The same "HH:MM:SS:" to seconds conversion as in WyswietlNapisy.
-					time = (Module1.StringToInt(miliSek) + (((sekundy * 60) 
+					time = (Module1.StringToInt(sek) + (((godziny * 60) 
 								+ minuty) * 60));
 					// With pobierz_czas set, no times change. The selected line's text is shown
 					// only if its time equals the current playback second.
