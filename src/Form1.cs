@@ -336,8 +336,8 @@ namespace NapisMaker01 {
 			// and text up to ']' becomes the value. '[' and a newline reset the value buffer.
 			if ((this.open.FileName != "")) {
 				int x;
-				string typSetting;
-				string DataSetting;
+				string wartosc;
+				string typ;
 				string data;
 				int strLength;
 				System.IO.TextReader plik = new System.IO.StreamReader(this.open.FileName);
@@ -347,8 +347,8 @@ namespace NapisMaker01 {
 				// is never examined. A final ']' therefore has to be followed by at least one more
 				// character.
 				strLength = (data.Length - 1);
-				typSetting = "";
-				DataSetting = typSetting;
+				wartosc = "";
+				typ = wartosc;
 				for (
 				x = 0; (x < strLength); 
 				x = (x + 1)) {
@@ -358,22 +358,22 @@ namespace NapisMaker01 {
 						if ((type == true)) {
 							// The argument order matches Ustaw(wartosc, typ): the value comes
 							// first, then the key.
-							this.Ustaw(typSetting, DataSetting);
+							this.Ustaw(wartosc, typ);
 						}
-						typSetting = "";
-						DataSetting = typSetting;
+						wartosc = "";
+						typ = wartosc;
 						continue;
 					}
-					typSetting = (typSetting + data[x]);
+					wartosc = (wartosc + data[x]);
 					if ((data[x] == '\n')) {
-						typSetting = "";
+						wartosc = "";
 					}
 					if ((data[x] == '=')) {
-						DataSetting = typSetting;
-						typSetting = "";
+						typ = wartosc;
+						wartosc = "";
 					}
 					if ((data[x] == '[')) {
-						typSetting = "";
+						wartosc = "";
 					}
 				}
 				// FileName is cleared so that the next dialog does not start with this path and
