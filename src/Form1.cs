@@ -392,29 +392,29 @@ namespace NapisMaker01 {
 			open.ShowDialog();
 			if (!(open.FileName == "")) {
 				int licz;
-				int text;
-				string n;
+				int x;
+				string data;
 				System.IO.StreamReader reader = new System.IO.StreamReader(open.FileName);
-				n = reader.ReadToEnd();
+				data = reader.ReadToEnd();
 				reader.Close();
-				int strLength = n.Length;
-				text = 0;
+				int strLength = data.Length;
+				x = 0;
 				licz = 0;
 				listBox1.Items.Clear();
 				listBox2.Items.Clear();
 				for (
-				; (text < strLength); 
-				text = (text + 1)) {
+				; (x < strLength); 
+				x = (x + 1)) {
 					// Text up to each '\n' becomes one listBox2 entry. With CRLF files the '\r'
 					// stays at the end of the text.
-					if ((n[text] == '\n')) {
+					if ((data[x] == '\n')) {
 						listBox2.Items.Add(temp);
 						licz = 0;
 						temp = "";
 						continue;
 					}
-					temp = (temp + n[text]);
-					if ((n[text] == ':')) {
+					temp = (temp + data[x]);
+					if ((data[x] == ':')) {
 						licz = (licz + 1);
 					}
 					// A time is accepted only as the first nine characters with three colons, such
