@@ -167,15 +167,15 @@ namespace NapisMaker01 {
 		/// <summary>
 		/// how_much - • Podaj o ile i w którą stronę przesunąc
 		/// </summary>
-		public void PrzesunCzas(bool All, bool pobierz_czas, int how_much) {
-			int quanittyof;
-			if (All) {
-				quanittyof = this.listBox1.SelectedIndex;
+		public void PrzesunCzas(bool odZaznaczonej, bool pobierz_czas, int how_much) {
+			int indeks;
+			if (odZaznaczonej) {
+				indeks = this.listBox1.SelectedIndex;
 			}
 			else {
-				quanittyof = (this.listBox1.Items.Count - 1);
+				indeks = (this.listBox1.Items.Count - 1);
 			}
-			if (((quanittyof < this.listBox1.Items.Count) 
+			if (((indeks < this.listBox1.Items.Count) 
 						&& (this.listBox1.SelectedIndex != -1))) {
 				do {
 					string Czas = this.listBox1.SelectedItem.ToString();
@@ -201,22 +201,22 @@ namespace NapisMaker01 {
 						// The shifted time replaces the selected entry in place, so its pairing
 						// with listBox2 by index is kept.
 						this.listBox1.Items[this.listBox1.SelectedIndex] = czasprzesuniety;
-						quanittyof = (quanittyof + 1);
+						indeks = (indeks + 1);
 					}
 					else {
 						if ((time == ((int)(this.film.Ctlcontrols.currentPosition)))) {
 							this.label1.Text = this.listBox2.SelectedItem.ToString();
 						}
-						quanittyof = (quanittyof + 1);
+						indeks = (indeks + 1);
 					}
-					if ((quanittyof < this.listBox1.Items.Count)) {
-						this.listBox1.SetSelected(quanittyof, true);
+					if ((indeks < this.listBox1.Items.Count)) {
+						this.listBox1.SetSelected(indeks, true);
 					}
 					else {
-						this.listBox1.SetSelected((quanittyof - 1), true);
+						this.listBox1.SetSelected((indeks - 1), true);
 					}
 				}
-				while ((quanittyof < this.listBox1.Items.Count));
+				while ((indeks < this.listBox1.Items.Count));
 			}
 			this.listBox1.SetSelected(0, true);
 		}
