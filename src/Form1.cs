@@ -826,7 +826,7 @@ namespace NapisMaker01 {
 		/// This handler is wired to "OdLinijki": type2 = 0 without resetting the selection, so the
 		/// shift applies from the selected line on.
 		/// </summary>
-		private void całychNapisowToolStripMenuItem_Click(object sender, System.EventArgs e) {
+		private void OdLinijkiToolStripMenuItem_Click(object sender, System.EventArgs e) {
 			zmiana frm2 = new zmiana();
 			change = frm2;
 			frm2.OwnIt(this);
@@ -902,7 +902,7 @@ namespace NapisMaker01 {
 			System.Windows.Forms.Application.Exit();
 		}
 		
-		private void ąLinijkeToolStripMenuItem_Click(object sender, System.EventArgs e) {
+		private void SelectedLinijkeToolStripMenuItem_Click(object sender, System.EventArgs e) {
 			button4_Click_2(sender, e);
 		}
 
@@ -1208,7 +1208,7 @@ namespace NapisMaker01 {
 			this.OdLinijkiToolStripMenuItem.Name = "OdLinijkiToolStripMenuItem";
 			this.OdLinijkiToolStripMenuItem.Size = new System.Drawing.Size(186, 22);
 			this.OdLinijkiToolStripMenuItem.Text = "Od zaznaczonej linijki";
-			this.OdLinijkiToolStripMenuItem.Click += new System.EventHandler(this.całychNapisowToolStripMenuItem_Click);
+			this.OdLinijkiToolStripMenuItem.Click += new System.EventHandler(this.OdLinijkiToolStripMenuItem_Click);
 			// 
 			// calychNapisowToolStripMenuItem
 			// 
@@ -1230,7 +1230,7 @@ namespace NapisMaker01 {
 			this.SelectedLinijkeToolStripMenuItem.Name = "SelectedLinijkeToolStripMenuItem";
 			this.SelectedLinijkeToolStripMenuItem.Size = new System.Drawing.Size(171, 22);
 			this.SelectedLinijkeToolStripMenuItem.Text = "Zaznaczona linijke";
-			this.SelectedLinijkeToolStripMenuItem.Click += new System.EventHandler(this.ąLinijkeToolStripMenuItem_Click);
+			this.SelectedLinijkeToolStripMenuItem.Click += new System.EventHandler(this.SelectedLinijkeToolStripMenuItem_Click);
 			// 
 			// ustawieniaToolStripMenuItem
 			// 
