@@ -324,7 +324,7 @@ namespace NapisMaker01 {
 		/// • Jeżeli ustawisz na <see langword="True"/> to załaduje plik tłumaczyenia. 
 		/// Jeżeli <see langword="False"/> to odczyta plik config.conf. 
 		/// </summary>
-		public void LadujTlumaczenie([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool type) {
+		public void LadujTlumaczenie(bool type) {
 			if ((type == true)) {
 				this.open.Filter = "Pliki tłumaczenia |*.lang";
 				this.open.ShowDialog();
@@ -712,7 +712,7 @@ namespace NapisMaker01 {
 		private void button3_Click(object sender, System.EventArgs e) {
 			// This replays the span between czas_start and czas_end. The loop polls the player
 			// position on the UI thread until it reaches czas_end, and pauses there.
-			film.Ctlcontrols.currentPosition = ((double)(czas_start));
+			film.Ctlcontrols.currentPosition = czas_start;
 			film.Ctlcontrols.play();
 			if ((film.Ctlcontrols.currentPosition <= czas_end)) {
 				do {
@@ -906,8 +906,7 @@ namespace NapisMaker01 {
 			button4_Click_2(sender, e);
 		}
 
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] 
-                bool disposing)
+        protected override void Dispose(bool disposing)
         {
             // Designer components are disposed only on an explicit Dispose. The finally block
             // makes sure the base form is disposed even if that throws.
