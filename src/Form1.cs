@@ -461,16 +461,14 @@ namespace NapisMaker01 {
 		}
 		
 		public void ZapiszNapisy() {
-			System.IO.StreamWriter z = null;
 			save.FileName = "";
 			save.ShowDialog();
 			if ((save.FileName != "")) {
 				// File.Create overwrites an existing file.
 				using (System.IO.StreamWriter file = new System.IO.StreamWriter(System.IO.File.Create(save.FileName))) {
-					z = file;
 					this.load_napisy();
-					z.Write(napisy);
-					z.Close();
+					file.Write(napisy);
+					file.Close();
 				}
 			}
 		}
