@@ -770,9 +770,8 @@ namespace NapisMaker01 {
 		}
 		
 		private void autorToolStripMenuItem_Click(object sender, System.EventArgs e) {
-			Autor frmabout = new Autor();
-			forma = frmabout;
-			frmabout.Show();
+			forma = new Autor();
+			forma.Show();
 		}
 		
 		private void zakończToolStripMenuItem_Click(object sender, System.EventArgs e) {
@@ -808,16 +807,15 @@ namespace NapisMaker01 {
 		}
 		
 		private void zaznaczonejLinijkiToolStripMenuItem_Click(object sender, System.EventArgs e) {
-			zmiana frm2 = new zmiana();
-			change = frm2;
-			frm2.OwnIt(this);
+			change = new zmiana();
+			change.OwnIt(this);
 			change.type = false;
 			change.type2 = 1;
 			change.textBox1.Visible = false;
 			change.textBox2.Visible = false;
 			change.textBox3.Visible = true;
 			change.label1.Text = text1;
-			frm2.Show();
+			change.Show();
 		}
 		
 		/// <summary>
@@ -825,32 +823,30 @@ namespace NapisMaker01 {
 		/// shift applies from the selected line on.
 		/// </summary>
 		private void OdLinijkiToolStripMenuItem_Click(object sender, System.EventArgs e) {
-			zmiana frm2 = new zmiana();
-			change = frm2;
-			frm2.OwnIt(this);
+			change = new zmiana();
+			change.OwnIt(this);
 			change.type = false;
 			change.type2 = 0;
 			change.textBox1.Visible = false;
 			change.textBox2.Visible = false;
 			change.textBox3.Visible = true;
 			change.label1.Text = text1;
-			frm2.Show();
+			change.Show();
 		}
 		
 		private void calychNapisowToolStripMenuItem_Click(object sender, System.EventArgs e) {
 			// Selecting the first line first makes the same dialog setting as OdLinijki cover
 			// every line.
 			listBox1.SetSelected(0, true);
-			zmiana frm2 = new zmiana();
-			change = frm2;
-			frm2.OwnIt(this);
+			change = new zmiana();
+			change.OwnIt(this);
 			change.type = false;
 			change.type2 = 0;
 			change.textBox1.Visible = false;
 			change.textBox2.Visible = false;
 			change.textBox3.Visible = true;
 			change.label1.Text = text1;
-			frm2.Show();
+			change.Show();
 		}
 		
 		private void film_StatusChange(object sender, System.EventArgs e) {
@@ -879,14 +875,13 @@ namespace NapisMaker01 {
 		/// created but never shown.
 		/// </summary>
 		private void button4_Click_2(object sender, System.EventArgs e) {
-			zmiana frm2 = new zmiana();
-			change = frm2;
-			frm2.type = true;
+			change = new zmiana();
+			change.type = true;
 			change.Owner = this;
 			change.textBox3.Visible = false;
 			change.textBox1.Visible = true;
 			change.textBox2.Visible = true;
-			frm2.OwnIt(this);
+			change.OwnIt(this);
 			change.label1.Text = text2;
 			if ((listBox1.SelectedIndex != -1)) {
 				change.textBox2.Text = listBox1.SelectedItem.ToString();
