@@ -530,15 +530,9 @@ namespace NapisMaker01 {
 			if (((godziny > 9) 
 						&& ((minuty > 9) 
 							&& (sekundy > 9)))) {
-				int sek;
-				int min;
-				int gog;
-				gog = godziny;
-				min = minuty;
-				sek = sekundy;
-				czas = ((((((gog.ToString() + ":") 
-									+ min.ToString()) + ":") 
-								+ sek.ToString()) + ":"));
+				czas = ((((((godziny.ToString() + ":") 
+									+ minuty.ToString()) + ":") 
+								+ sekundy.ToString()) + ":"));
 			}
 			else {
 				if ((godziny < 10)) {
